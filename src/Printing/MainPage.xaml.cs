@@ -32,7 +32,7 @@ namespace Printing
             {
                 totalHeight = treeView1.ScrollViewer.ExtentHeight;
             }
-            treeView1.ScrollViewer.ScrollToVerticalOffset(treeView1.ScrollViewer.VerticalOffset + offsetY);
+            treeView1.ScrollViewer.ScrollToVerticalOffset(offsetY);
             offsetY += treeView1.ScrollViewer.ViewportHeight;
             e.HasMorePages = offsetY <= totalHeight;
         }
