@@ -37,7 +37,7 @@ namespace Printing
             e.HasMorePages = offsetY <= totalHeight;
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void ButtonScroll_Click(object sender, RoutedEventArgs e)
         {
             if (totalHeight == 0)
             {
